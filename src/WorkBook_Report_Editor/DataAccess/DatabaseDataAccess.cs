@@ -188,6 +188,22 @@ namespace WorkBook_Report_Editor.DataAccess
             dc.SubmitChanges();
         }
 
+        public RepLayout GetLayout(int layoutID)
+        {
+            var layoutID2 = layoutID;
+            return (from x in dc.RepLayouts where x.LayoutId == layoutID2 select x).SingleOrDefault();
+        }
+
+        public void SaveLayout(RepLayout layout)
+        {
+            // A new layout (LayoutId 0) is inserted; one read through GetLayout is updated.
+            if (layout.LayoutId == 0)
+            {
+                dc.RepLayouts.InsertOnSubmit(layout);
+            }
+            dc.SubmitChanges();
+        }
+
         /// <summary>
         /// Metoden returnere en liste med siddehende Reports i databasen.
         /// </summary>
