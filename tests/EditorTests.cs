@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UserDesigner;
@@ -9,16 +10,17 @@ using Xunit;
 /// The editor window as Program starts it, on a database with one report and one layout.
 /// These need a display (xvfb-run).
 /// </summary>
-public class EditorTests : IClassFixture<SqlServerFixture>
+public class EditorTests : IClassFixture<SqlServerFixture>, IDisposable
 {
     private readonly SqlServerFixture server;
+    private RapportEditor editor;
 
     public EditorTests(SqlServerFixture server)
     {
         this.server = server;
     }
 
-    private RapportEditor Start(string catalog)
+    private void Start(string catalog)
     {
         using (var dc = new DataClassesDataContext(server.ConnectionString(catalog)))
         {
@@ -27,10 +29,18 @@ public class EditorTests : IClassFixture<SqlServerFixture>
             dc.SubmitChanges();
         }
         server.Open(catalog);
-        RapportEditor editor = new RapportEditor();
+        editor = new RapportEditor();
         editor.Show();
         ((ListBox)editor.Controls["reportList"]).SelectedIndex = 0;
-        return editor;
+    }
+
+    /// <summary>
+    /// Closes what a failed test left open without the save prompt, which would wait for an answer.
+    /// </summary>
+    public void Dispose()
+    {
+        Panel(editor).ReportState = ReportState.Saved;
+        editor.Dispose();
     }
 
     private static XRDesignPanel Panel(RapportEditor editor)
@@ -60,7 +70,7 @@ public class EditorTests : IClassFixture<SqlServerFixture>
     [Fact]
     public void Save_StoresTheChangedReportAsANewLayout()
     {
-        RapportEditor editor = Start("wbmaster_save");
+        Start("wbmaster_save");
         XRDesignPanel panel = Panel(editor);
         Assert.Equal(1, editor.repid);
         panel.Controls.OfType<TextBox>().Single().Text = "<report name='new'/>";
@@ -71,13 +81,12 @@ public class EditorTests : IClassFixture<SqlServerFixture>
         Assert.Equal(ReportState.Saved, panel.ReportState);
         LayoutNameResult saved = DatabaseDataAccess.Instance.GetLayoutNames(1, true).Single(x => x.LayoutName == "Mine");
         Assert.Equal("<report name='new'/>", DatabaseDataAccess.Instance.GetLayout(saved.LayoutID).Layout);
-        editor.Close();
     }
 
     [Fact]
     public void SaveAs_WithTheSameNameOverwritesTheOpenLayout()
     {
-        RapportEditor editor = Start("wbmaster_overwrite");
+        Start("wbmaster_overwrite");
         XRDesignPanel panel = Panel(editor);
         ((ListBox)editor.Controls["layoutList"]).SelectedIndex = 0;
         TextBox layoutBox = panel.Controls.OfType<TextBox>().Single();
@@ -88,13 +97,12 @@ public class EditorTests : IClassFixture<SqlServerFixture>
 
         RepLayout layout = DatabaseDataAccess.Instance.GetLayout(DatabaseDataAccess.Instance.GetLayoutNames(1, true).Single().LayoutID);
         Assert.Equal("<report changed='1'/>", layout.Layout);
-        editor.Close();
     }
 
     [Fact]
     public void Closing_AnUnchangedReportClosesWithoutAsking()
     {
-        RapportEditor editor = Start("wbmaster_close");
+        Start("wbmaster_close");
         Assert.Equal(ReportState.Opened, Panel(editor).ReportState);
         editor.Close();
         Assert.True(editor.IsDisposed);
