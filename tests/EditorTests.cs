@@ -39,6 +39,7 @@ public class EditorTests : IClassFixture<SqlServerFixture>, IDisposable
     /// </summary>
     public void Dispose()
     {
+        if (editor.IsDisposed) return;
         Panel(editor).ReportState = ReportState.Saved;
         editor.Dispose();
     }
