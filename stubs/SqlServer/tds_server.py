@@ -55,9 +55,6 @@ def lite(sql, types):
         if alias:
             types[alias.group(1).lower()] = m.group(1).lower()
         sql = sql[:m.start()] + '(' + sql[m.end():]
-    top = re.match(r'(\s*SELECT\s+)TOP\s*\((\d+)\)', sql, re.I)
-    if top:
-        sql = top.group(1) + sql[top.end():] + ' LIMIT ' + top.group(2)
     return sql
 
 
@@ -273,8 +270,6 @@ class Handler(socketserver.BaseRequestHandler):
                     descriptor = b'\x08' + b'\x01' + b'\x00' * 7
                     env = bytes([8]) + descriptor + b'\x00' if request == 5 else bytes([request + 2]) + b'\x00' + descriptor
                     self.send(b'\xe3' + struct.pack('<H', len(env)) + env + done(0xfd, 0))
-                elif kind == 0x06:
-                    self.send(done(0xfd, 0x20))
             except Exception as e:
                 self.send(error(e) + done(0xfd, 0x02))
 
