@@ -60,11 +60,11 @@ public class SaveCommandHandler : ICommandHandler
             WorkBook_Report_Editor.SaveAs Saveasform = new WorkBook_Report_Editor.SaveAs((WorkBookReport) panel.Report);
             if (Saveasform.ShowDialog() == DialogResult.OK)
             {
-                Saveasform.Dispose();
                 // The state becomes Saved only when the dialog returns OK. Otherwise it stays
                 // Changed, and closing will prompt again.
                 panel.ReportState = ReportState.Saved;
             }
+            Saveasform.Dispose();
         }
     }
 }

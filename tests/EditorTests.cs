@@ -50,22 +50,25 @@ public class EditorTests : IClassFixture<SqlServerFixture>, IDisposable
     }
 
     /// <summary>
-    /// Runs the command; the save dialog it opens gets the layout name and OK.
+    /// Runs the command; the save dialog it opens gets the layout name and the button (OK unless
+    /// named), and is returned.
     /// </summary>
-    private static void SaveThroughDialog(XRDesignPanel panel, ReportCommand command, string layoutName)
+    private static SaveAs SaveThroughDialog(XRDesignPanel panel, ReportCommand command, string layoutName, string button = "okButton")
     {
+        SaveAs dialog = null;
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            SaveAs dialog = Application.OpenForms.OfType<SaveAs>().FirstOrDefault();
+            dialog = Application.OpenForms.OfType<SaveAs>().FirstOrDefault();
             if (dialog == null) return;
             timer.Stop();
             dialog.Controls["layoutNameBox"].Text = layoutName;
-            ((Button)dialog.Controls["okButton"]).PerformClick();
+            ((Button)dialog.Controls[button]).PerformClick();
         };
         timer.Start();
         panel.ExecCommand(command);
         timer.Dispose();
+        return dialog;
     }
 
     [Fact]
@@ -82,6 +85,20 @@ public class EditorTests : IClassFixture<SqlServerFixture>, IDisposable
         Assert.Equal(ReportState.Saved, panel.ReportState);
         LayoutNameResult saved = DatabaseDataAccess.Instance.GetLayoutNames(1, true).Single(x => x.LayoutName == "Mine");
         Assert.Equal("<report name='new'/>", DatabaseDataAccess.Instance.GetLayout(saved.LayoutID).Layout);
+    }
+
+    [Fact]
+    public void Save_CancelledKeepsTheReportChangedAndReleasesTheDialog()
+    {
+        Start("wbmaster_cancel");
+        XRDesignPanel panel = Panel(editor);
+        panel.Controls.OfType<TextBox>().Single().Text = "<report name='new'/>";
+
+        SaveAs dialog = SaveThroughDialog(panel, ReportCommand.SaveFile, "Mine", "cancelButton");
+
+        Assert.Equal(ReportState.Changed, panel.ReportState);
+        Assert.True(dialog.IsDisposed);
+        Assert.Single(DatabaseDataAccess.Instance.GetLayoutNames(1, true));
     }
 
     [Fact]
