@@ -120,14 +120,12 @@ namespace WorkBook_Report_Editor.DataAccess
         /// </summary>
         public List<LayoutNameResult> GetLayoutNames(int reportId, bool forEdit)
         {
-            var reportId2 = reportId;
-
             bool? ismaster = dc.IsMasterDatabase();
 
             // A null result from IsMasterDatabase counts as not master.
             if ( ismaster == true || forEdit == false)
             {
-                return (from x in dc.RepLayouts where x.RepId == reportId2
+                return (from x in dc.RepLayouts where x.RepId == reportId
                         select new LayoutNameResult
                         {
                             LayoutID = x.LayoutId,
@@ -138,7 +136,7 @@ namespace WorkBook_Report_Editor.DataAccess
             {
                 // Editing outside the master database shows only layouts with ids above 10000. Id
                 // 10000 itself is excluded.
-                return (from x in dc.RepLayouts where x.RepId == reportId2 && x.LayoutId > 10000
+                return (from x in dc.RepLayouts where x.RepId == reportId && x.LayoutId > 10000
                         select new LayoutNameResult
                         {
                             LayoutID = x.LayoutId,
@@ -152,13 +150,11 @@ namespace WorkBook_Report_Editor.DataAccess
         /// </summary>
         public List<RepLayoutControlText> GetTranslations(int layoutID)
         {
-            var layoutID2 = layoutID;
-
             // OverwriteCurrentValues also discards unsaved edits on translations this context
             // already tracks.
-            dc.Refresh(System.Data.Linq.RefreshMode.OverwriteCurrentValues, dc.RepLayoutControlTexts); ; //Den her tvinger alkimien til at læse tabellen igen. Uden den læser den ikk nye values.
+            dc.Refresh(System.Data.Linq.RefreshMode.OverwriteCurrentValues, dc.RepLayoutControlTexts); //Den her tvinger alkimien til at læse tabellen igen. Uden den læser den ikk nye values.
 
-            return (from x in dc.RepLayoutControlTexts where x.LayoutId == layoutID2 select x).ToList();
+            return (from x in dc.RepLayoutControlTexts where x.LayoutId == layoutID select x).ToList();
         }
 
         public void UpdateTranslations(RepLayoutControlText translations)
@@ -190,8 +186,7 @@ namespace WorkBook_Report_Editor.DataAccess
 
         public RepLayout GetLayout(int layoutID)
         {
-            var layoutID2 = layoutID;
-            return (from x in dc.RepLayouts where x.LayoutId == layoutID2 select x).SingleOrDefault();
+            return (from x in dc.RepLayouts where x.LayoutId == layoutID select x).SingleOrDefault();
         }
 
         public void SaveLayout(RepLayout layout)
@@ -215,18 +210,15 @@ namespace WorkBook_Report_Editor.DataAccess
 
         public Rep GetRep(int RepID)
         {
-            var repid2 = RepID;
-            return (from x in dc.Reps where x.RepId == repid2 select x).SingleOrDefault();
+            return (from x in dc.Reps where x.RepId == RepID select x).SingleOrDefault();
         }
 
         public int GetNewOutputId(int repid, int userid)
         {
-            var repid2 = repid;
-            var userid2 = userid;
             // Single throws when the report or this user's parameter row is missing or duplicated.
             // This happens even for non-XML reports.
-            Rep rep = dc.Reps.Single(x => x.RepId == repid2);
-            RepParmData repParmData = dc.RepParmDatas.Single(x => x.RepId == repid2 && x.UID == userid2);
+            Rep rep = dc.Reps.Single(x => x.RepId == repid);
+            RepParmData repParmData = dc.RepParmDatas.Single(x => x.RepId == repid && x.UID == userid);
 
             if (rep.IsXMLOutput) //Der skal genereres XML på serveren.
             {
