@@ -157,19 +157,19 @@ namespace WorkBook_Report_Editor.DataAccess
             return (from x in dc.RepLayoutControlTexts where x.LayoutId == layoutID select x).ToList();
         }
 
-        public void UpdateTranslations(RepLayoutControlText translations)
+        public void UpdateTranslations(RepLayoutControlText translation)
         {
             // Every update and insert clears BuildNo.
-            translations.BuildNo = null;
+            translation.BuildNo = null;
             // The entity must come from this context. SubmitChanges also writes every other
             // pending change in it.
             dc.SubmitChanges();
         }
 
-        public void SaveTranslations(RepLayoutControlText translations)
+        public void SaveTranslations(RepLayoutControlText translation)
         {
-            translations.BuildNo = null;
-            dc.RepLayoutControlTexts.InsertOnSubmit(translations);
+            translation.BuildNo = null;
+            dc.RepLayoutControlTexts.InsertOnSubmit(translation);
             dc.SubmitChanges();
         }
 
